@@ -1,4 +1,3 @@
-// ObjOut: Assets/Script/Library/GooglePlayStats-Android/Scripts/gen/Result.cs
 using UnityEngine;
 
 namespace Com.Google.Android.Gms.Common.Api {

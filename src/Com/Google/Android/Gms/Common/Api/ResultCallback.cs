@@ -1,4 +1,3 @@
-// ObjOut: Assets/Script/Library/GooglePlayStats-Android/Scripts/gen/ResultCallback.cs
 using UnityEngine;
 
 namespace Com.Google.Android.Gms.Common.Api {

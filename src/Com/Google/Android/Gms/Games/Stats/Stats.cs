@@ -1,4 +1,3 @@
-// ObjOut: Assets/Script/Library/GooglePlayStats-Android/Scripts/gen/Stats.cs
 using UnityEngine;
 using Com.Google.Android.Gms.Common.Api;
 
