@@ -2,10 +2,11 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Each call flips my. When my is true, the "Mi" objects are shown and the "0i" objects hidden.
+/// Each call flips blinking. When blinking is true, the "Mi" objects are shown and the "0i" objects
+/// hidden.
 /// </summary>
 public class indicator : MonoBehaviour {
-	bool my;
+	bool blinking;
 	public GameObject other1;
 	public GameObject m;
 	public GameObject mi;
@@ -32,8 +33,8 @@ public class indicator : MonoBehaviour {
 	}
 
 	public void indi () {
-		my=!my;
-		if (my == true) {
+		blinking=!blinking;
+		if (blinking == true) {
 			m.GetComponent<Animator>().enabled = true;
 			other1.GetComponent<Animator>().enabled =false;
 			other1.GetComponent<Image>().enabled =true;
@@ -47,9 +48,9 @@ public class indicator : MonoBehaviour {
 		    GreenBus0i.SetActive (false);
 		}
 		
-		// When my is false, only the "Mi" objects and m's animation are switched off. The "0i"
-		// objects are left as they were.
-		if (my == false) {
+		// When blinking is false, only the "Mi" objects and m's animation are switched off. The
+		// "0i" objects are left as they were.
+		if (blinking == false) {
 
 			mi.SetActive(false);
 			doubledeckerMi.SetActive(false);
