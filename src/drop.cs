@@ -9,7 +9,7 @@ public class drop : MonoBehaviour {
 	public GameObject controlchange;
 	public AudioClip impact;
 	public AudioSource audio;
-	int i;
+	int entries;
 	/// <summary>
 	/// Set true partway through the cutscene. dropwalk starts the passengers walking once it is
 	/// true.
@@ -57,12 +57,12 @@ public class drop : MonoBehaviour {
 
 			controlchange = GameObject.Find ("control change Button");
 			gola.SetActive(false);
-			// i counts entries. Only the first entry (i == 1) starts the cutscene, so re-entering
-			// the trigger does nothing.
-			i++;
-			if(i<2)
+			// entries counts the player's entries. Only the first (entries == 1) starts the cutscene,
+			// so re-entering the trigger does nothing.
+			entries++;
+			if(entries<2)
 			{
-				Debug.Log(i);
+				Debug.Log(entries);
 				passangers.SetActive(true);
 				passangers1.SetActive(true);
 				passangers2.SetActive(true);
