@@ -40,9 +40,9 @@ public class thundermanager : MonoBehaviour {
 	
 	}
 	/// <summary>
-	/// Runs forever. Each cycle waits i seconds hidden and i seconds visible, with i between 2 and
-	/// 3.9. For example, i = 3 gives a 6-second cycle. t is 0 or 1 and picks one of the two thunder
-	/// clips.
+	/// Runs forever. Each cycle waits interval seconds hidden and interval seconds visible, with
+	/// interval between 2 and 3.9. For example, interval = 3 gives a 6-second cycle. clip is 0 or 1
+	/// and picks one of the two thunder clips.
 	/// </summary>
 	IEnumerator thunderstrom()
 	{
@@ -50,13 +50,13 @@ public class thundermanager : MonoBehaviour {
 		
 			while (true) {
 				Debug.Log("coroutine called");
-				float i = Random.Range (2f, 3.9f);
-				int t = Random.Range (0, 2);
-				yield return new WaitForSeconds (i);
+				float interval = Random.Range (2f, 3.9f);
+				int clip = Random.Range (0, 2);
+				yield return new WaitForSeconds (interval);
 				this.gameObject.transform.localScale = new Vector3 (0f, 0f, 0f);
-				yield return new WaitForSeconds (i);
+				yield return new WaitForSeconds (interval);
 				this.gameObject.transform.localScale = new Vector3 (1f, 1f, 1f);
-				if (t == 0) {
+				if (clip == 0) {
 					audio.PlayOneShot (thundersound, 0.7f);
 				} else {
 					audio.PlayOneShot (thunder2, 0.7f);
